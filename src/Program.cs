@@ -10,9 +10,8 @@ namespace PrinterList
         static void Main(string[] args)
         {
             var line = args[0];
-            // Only the first "=" splits the command from the name. A printer name that itself
-            // contains "=" is cut short at obj[1].
-            var obj = line.Split('=');
+            // Only the first "=" splits the command from the name.
+            var obj = line.Split('=', 2);
             
             // "##" in the argument stands for a space, so a name with spaces can pass as one
             // argument. Prints True or False from SetDefaultPrinter.
