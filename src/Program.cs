@@ -9,7 +9,7 @@ namespace PrinterList
     {
         static void Main(string[] args)
         {
-            var line = args[0];
+            var line = args.Length > 0 ? args[0] : "";
             // Only the first "=" splits the command from the name.
             var obj = line.Split('=', 2);
             
