@@ -11,11 +11,11 @@ namespace PrinterList
         {
             var line = args.Length > 0 ? args[0] : "";
             // Only the first "=" splits the command from the name.
-            var obj = line.Split('=', 2);
+            var parts = line.Split('=', 2);
             
             // "##" in the argument stands for a space, so a name with spaces can pass as one
             // argument. Prints True or False from SetDefaultPrinter.
-            if (obj[0] == "set_default_printer") { Console.WriteLine(PrinterClass.SetDefaultPrinter(obj[1].ToString().Replace("##"," ")).ToString()); }
+            if (parts[0] == "set_default_printer") { Console.WriteLine(PrinterClass.SetDefaultPrinter(parts[1].ToString().Replace("##"," ")).ToString()); }
             else
             {
                 var Collection = new ManagementObjectSearcher("SELECT * from Win32_Printer");
