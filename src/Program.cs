@@ -18,10 +18,10 @@ namespace PrinterList
             if (parts[0] == "set_default_printer") { Console.WriteLine(PrinterClass.SetDefaultPrinter(parts[1].ToString().Replace("##"," ")).ToString()); }
             else
             {
-                var Collection = new ManagementObjectSearcher("SELECT * from Win32_Printer");
+                var Searcher = new ManagementObjectSearcher("SELECT * from Win32_Printer");
                 var Printers = new List<string>();
                 var Defaults = new List<string>();
-                foreach (ManagementObject Printer in Collection.Get())
+                foreach (ManagementObject Printer in Searcher.Get())
                 {
                     Printers.Add(Printer.GetPropertyValue("Name").ToString());
                     Defaults.Add(Printer.GetPropertyValue("Default").ToString());
